@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace Celeste.Mod {
     public enum LogLevel { Verbose, Info }
     public static class Logger {
-        public static void SetLogLevel(string tag, LogLevel level) => Console.WriteLine($"{tag} log level {level}");
+        public static void SetLogLevel(string tag, LogLevel level) => Console.WriteLine($"{tag} {level}");
     }
     public abstract class EverestModule {
         public abstract void Load();
@@ -27,8 +27,7 @@ namespace Celeste {
         public string String(string key, string defaultValue) => Values.GetValueOrDefault(key, defaultValue);
         public float Float(string key, float defaultValue) => Values.TryGetValue(key, out var v) ? float.Parse(v) : defaultValue;
         public bool Bool(string key, bool defaultValue) => Values.TryGetValue(key, out var v) ? bool.Parse(v) : defaultValue;
-        public T Enum<T>(string key, T defaultValue) where T : struct
-            => Values.TryGetValue(key, out var v) ? System.Enum.Parse<T>(v, true) : defaultValue;
+        public T Enum<T>(string key, T defaultValue) where T : struct => Values.TryGetValue(key, out var v) ? System.Enum.Parse<T>(v, true) : defaultValue;
     }
     public abstract class Trigger {
         public Trigger(EntityData data, Vector2 offset) { }
